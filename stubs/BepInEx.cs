@@ -1,0 +1,4 @@
+// Stand-in for BepInEx, the mod loader: nothing of it is called
+namespace BepInEx
+{
+}
