@@ -12,7 +12,7 @@ public class FloatscriptTests
         typeof(Floatscript).GetMethod("OnTriggerStay", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(water, new object[] { collider });
     }
 
-    // A 1x1x1 box moving at (1, 1, 1), one step at the given height
+    // One step of a 1x1x1 box moving at (1, 1, 1)
     static Rigidbody Box(float height)
     {
         var collider = new Collider { attachedRigidbody = new Rigidbody { velocity = new Vector3(1, 1, 1) } };
