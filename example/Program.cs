@@ -1,4 +1,4 @@
-// Does Unity's part: wakes the water, then one physics step a collider
+// Does Unity's part: wakes the water, then one physics step per collider
 using System.Reflection;
 using Soltemex;
 using UnityEngine;
