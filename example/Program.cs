@@ -11,7 +11,7 @@ foreach (var height in args)
 {
     //a 1x1x1 box moving down at that height
     var box = new Collider { attachedRigidbody = new Rigidbody { velocity = new Vector3(0, -1, 0) } };
-    box.transform.position = new Vector3(0, float.Parse(height), 0);
+    box.bounds.center = new Vector3(0, float.Parse(height), 0);
     box.bounds.size = new Vector3(1, 1, 1);
     step.Invoke(water, new object[] { box });
     var body = box.attachedRigidbody;

@@ -56,7 +56,7 @@ namespace Soltemex
 
 
                 //how distance from bottom to sea level
-                float distancefromsurface = SeaLevel - collision.transform.position.y + collision.bounds.extents.y;
+                float distancefromsurface = SeaLevel - collision.bounds.center.y + collision.bounds.extents.y;
                 //clamps between 0 and max collider height, prevents boat from flying when far underwater
 
                 float percentsubmerged = Mathf.Clamp(distancefromsurface, 0, collision.bounds.size.y);

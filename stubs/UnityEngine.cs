@@ -45,7 +45,7 @@ namespace UnityEngine
 
     public struct Bounds
     {
-        public Vector3 size;
+        public Vector3 center, size;
         public Vector3 extents => new Vector3(size.x / 2, size.y / 2, size.z / 2);
     }
 

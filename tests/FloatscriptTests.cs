@@ -12,11 +12,12 @@ public class FloatscriptTests
         typeof(Floatscript).GetMethod("OnTriggerStay", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(water, new object[] { collider });
     }
 
-    // One step of a 1x1x1 box moving at (1, 1, 1)
+    // One step of a 1x1x1 box pivoted at its base, moving at (1, 1, 1)
     static Rigidbody Box(float height)
     {
         var collider = new Collider { attachedRigidbody = new Rigidbody { velocity = new Vector3(1, 1, 1) } };
-        collider.transform.position = new Vector3(0, height, 0);
+        collider.transform.position = new Vector3(0, height - 0.5f, 0);
+        collider.bounds.center = new Vector3(0, height, 0);
         collider.bounds.size = new Vector3(1, 1, 1);
         Step(new Floatscript(), collider);
         return collider.attachedRigidbody;
