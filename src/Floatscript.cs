@@ -59,9 +59,9 @@ namespace Soltemex
                 float distancefromsurface = SeaLevel - collision.bounds.center.y + collision.bounds.extents.y;
                 //clamps between 0 and max collider height, prevents boat from flying when far underwater
 
-                float percentsubmerged = Mathf.Clamp(distancefromsurface, 0, collision.bounds.size.y);
+                float submergedheight = Mathf.Clamp(distancefromsurface, 0, collision.bounds.size.y);
                 //volume of the object that is under water 
-                float volume = collision.bounds.size.x * percentsubmerged * collision.bounds.size.z;
+                float volume = collision.bounds.size.x * submergedheight * collision.bounds.size.z;
                 //Archimedes principle, liquid going up
 
 
