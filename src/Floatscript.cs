@@ -42,7 +42,7 @@ namespace Soltemex
         private void OnTriggerStay(Collider collision)
         {
             //check that the item exists and has a rigidbody, then run the code
-            if (!(collision == null) && collision.attachedRigidbody != null)
+            if (collision != null && collision.attachedRigidbody != null)
             {
 
 
