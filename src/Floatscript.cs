@@ -14,7 +14,6 @@ namespace Soltemex
     public class Floatscript : MonoBehaviour
     {
         #region Variables
-        //WaterEffector|Float|declaring variables
         public float ρ = 1000; // Desity of the fliud
         /// <summary>
         /// Only scales the buoyant force. Unity's own gravity still acts, so an object settles
