@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that Floatscript and the example use
+// Stand-in for the Unity engine: only the members that Floatscript, the example and the tests use
 namespace UnityEngine
 {
     public class MonoBehaviour
